@@ -45,10 +45,10 @@ namespace Repartition_Aproximation
                 pane.CurveList.RemoveAt(1);
             ZedGraph.LineItem graf = pane.AddCurve("", list, Color.Red, ZedGraph.SymbolType.None);
             pane.XAxis.Type = ZedGraph.AxisType.Log;
-            this.zgc.Refresh();
             // Axis ranges are recalculated after the new curve is added, so the scale follows the
             // latest data.
             pane.AxisChange();
+            this.zgc.Refresh();
 
             return graf;
 
