@@ -80,6 +80,7 @@ namespace Repartition_Aproximation
                             farba = Color.FromArgb(120, Color.Blue);
                         if (vysledky[i][j] == 0.5)
                             farba = Color.Olive;
+                        brush.Dispose();
                         brush = new SolidBrush(farba);
                         gph.FillRectangle(brush, j * pointSize, i * pointSize, pointSize, pointSize);
                     }
@@ -93,11 +94,13 @@ namespace Repartition_Aproximation
                     farba = Color.Red;
                 else
                     farba = Color.Blue;
+                brush.Dispose();
                 brush = new SolidBrush(farba);
                 gph.FillEllipse(brush, (int)(bod[0] * this.Width),
                     (int)(bod[1] * this.Height), 7, 7);
 
             }
+            brush.Dispose();
 
         }
 
