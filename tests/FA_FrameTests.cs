@@ -65,6 +65,8 @@ public class FA_FrameTests
             Assert.Equal(1000, krivka.Count);
             Assert.Equal(1, krivka[0].X);
             Assert.True(krivka[999].Y < krivka[0].Y / 10);
+            // The chart was last drawn with the new curve's axis range, so iteration 1000 lies inside it.
+            Assert.True(graf.GraphPane.XAxis.Scale.Transform(1000) < graf.GraphPane.Chart.Rect.Right);
         }
     }
 
