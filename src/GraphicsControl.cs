@@ -135,24 +135,24 @@ namespace Repartition_Aproximation
             }
 
             Double x, y, vystup;
-            int iy = 0, ix = 0, iter = 0;
-            for (ix = 0; ix < (pocetBodovY); ix++)
+            int ix = 0, iy = 0, iter = 0;
+            for (iy = 0; iy < (pocetBodovY); iy++)
             {
-                for (iy = 0; iy < (pocetBodovX); iy++)
+                for (ix = 0; ix < (pocetBodovX); ix++)
                 {
                     // The cell centre is normalised the same way as clicked points, e.g. column 0
                     // gives (0*20+10)/720 ≈ 0.0139.
-                    x = (Double)(iy * pointSize + pointSize / 2) / (Double)this.Width;
-                    y = (Double)(ix * pointSize + pointSize / 2) / (Double)this.Height;
+                    x = (Double)(ix * pointSize + pointSize / 2) / (Double)this.Width;
+                    y = (Double)(iy * pointSize + pointSize / 2) / (Double)this.Height;
                     
                     vystup = siet.output(new Double[] { x, y })[0];
                     if (vystup < 0.4)
-                        vysledky[ix][iy] = 0;
+                        vysledky[iy][ix] = 0;
                     else
                         if (vystup > 0.6)
-                            vysledky[ix][iy] = 1;
+                            vysledky[iy][ix] = 1;
                         else
-                            vysledky[ix][iy] = 0.5;
+                            vysledky[iy][ix] = 0.5;
                     iter++;
                 }
             }
