@@ -33,9 +33,7 @@ namespace Repartition_Aproximation
 
         protected override void OnMouseClick(MouseEventArgs e)
         {
-            int x, y, button = 0;
-            x = e.X;
-            y = e.Y;
+            int button = 0;
             if (e.Button == MouseButtons.Left)
                 button = 0;
             if (e.Button == MouseButtons.Right)
@@ -46,8 +44,8 @@ namespace Repartition_Aproximation
 
             // Dividing by the current size keeps stored points independent of pixels, e.g. a click
             // at (360, 240) on 720x480 stores (0.5, 0.5).
-            points.Add(new Double[] { (Double)x / (Double)this.Width, 
-                (Double)y / (Double)this.Height, button });
+            points.Add(new Double[] { (Double)e.X / this.Width, 
+                (Double)e.Y / this.Height, button });
             this.Parent.Refresh();
             // A new point invalidates the previous shading, so only the points are drawn until the
             // network is evaluated again.
@@ -129,21 +127,21 @@ namespace Repartition_Aproximation
             int pocetBodovY = this.Height / pointSize;
             vysledky = new Double[pocetBodovY][];
             int pocetBodovX = this.Width / pointSize;
-            for (int i = 0; i < (vysledky.GetLength(0)); i++)
+            for (int i = 0; i < vysledky.GetLength(0); i++)
             {
                 vysledky[i] = new Double[pocetBodovX];
             }
 
             Double x, y, vystup;
-            int ix = 0, iy = 0, iter = 0;
-            for (iy = 0; iy < (pocetBodovY); iy++)
+            int ix = 0, iy = 0;
+            for (iy = 0; iy < pocetBodovY; iy++)
             {
-                for (ix = 0; ix < (pocetBodovX); ix++)
+                for (ix = 0; ix < pocetBodovX; ix++)
                 {
                     // The cell centre is normalised the same way as clicked points, e.g. column 0
                     // gives (0*20+10)/720 ≈ 0.0139.
-                    x = (Double)(ix * pointSize + pointSize / 2) / (Double)this.Width;
-                    y = (Double)(iy * pointSize + pointSize / 2) / (Double)this.Height;
+                    x = (Double)(ix * pointSize + pointSize / 2) / this.Width;
+                    y = (Double)(iy * pointSize + pointSize / 2) / this.Height;
                     
                     vystup = siet.output(new Double[] { x, y })[0];
                     if (vystup < 0.4)
@@ -153,7 +151,6 @@ namespace Repartition_Aproximation
                             vysledky[iy][ix] = 1;
                         else
                             vysledky[iy][ix] = 0.5;
-                    iter++;
                 }
             }
             suVysledky = true;
